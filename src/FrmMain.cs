@@ -64,7 +64,7 @@ namespace Dorledex.Handel.InstallCenter
             GlobalVars.DBServerDirectory = ci.VallanexDataStore;
             GlobalVars.DBServerInstalled = GlobalVars.DBServerDirectory != "";
 
-            LblPartner.Text = GlobalVars.PartnerName + " (" + GlobalVars.PartnerID + ")";
+            LblPartner.Text = (GlobalVars.PartnerID + " " + GlobalVars.PartnerName).Trim();
             LblInstalledVersion.Text = GlobalVars.InstalledProductVersion.ToString();
             LblNewVersion.Text = GlobalVars.NewProductUrl == null ? "nicht verfügbar" : GlobalVars.NewProductVersion.ToString();
             LblDataStore.Text = GlobalVars.DBServerInstalled ? GlobalVars.DBServerDirectory : "nicht installiert";
