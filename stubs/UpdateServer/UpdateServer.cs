@@ -37,6 +37,10 @@ namespace UpdateServer
                     {
                         Answer(listener.GetContext(), ProductsFile, packages);
                     }
+                    catch (ObjectDisposedException)
+                    {
+                        return;
+                    }
                     catch (Exception ex)
                     {
                         Console.Error.WriteLine(ex.Message);

@@ -1,0 +1,96 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Windows.Forms;
+using Dorledex.Handel.InstallCenter.DBServer;
+using Microsoft.Win32;
+using Xunit;
+using static Dorledex.Handel.InstallCenter.Tests.TestSupport;
+
+namespace Dorledex.Handel.InstallCenter.Tests
+{
+    /// <summary>Installs the database server through its form, then removes it through the other.</summary>
+    [TestCaseOrderer("Dorledex.Handel.InstallCenter.Tests.ByName", "InstallCenter.Tests")]
+    public class DBServerJobTests
+    {
+        static readonly string Folder = Path.Combine(NewFolder(), "Vallanex 365 Handel");
+        static readonly string RulesFile = Environment.GetEnvironmentVariable("NETSH_RULES_FILE");
+
+        public DBServerJobTests()
+        {
+            Environment.SetEnvironmentVariable("PATH", RepoPath("stubs/bin") + ":" + Environment.GetEnvironmentVariable("PATH"));
+            GlobalVars.DBServiceName = "InstallCenterTestDB";
+            GlobalVars.DBServerPort = 3399;
+            GlobalVars.DBInstallRootPassword = "Test365";
+            GlobalVars.DBServerDirectory = Folder;
+        }
+
+        static string Query(string Sql)
+        {
+            ProcessStartInfo client = new ProcessStartInfo("mariadb", "-h127.0.0.1 -P3399 -uroot -pTest365 -N -e \"" + Sql + "\"") { UseShellExecute = false, RedirectStandardOutput = true };
+            for (int i = 0; i < 60; i++)
+            {
+                Process process = Process.Start(client);
+                string output = process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+                if (process.ExitCode == 0)
+                    return output.Trim();
+                Thread.Sleep(500);
+            }
+            return null;
+        }
+
+        [Fact]
+        public void Install_sets_up_starts_and_opens_the_server_and_stores_the_data_store()
+        {
+            string url;
+            using (StartUpdateServer(out url, "DB Server Vallanex 365 Handel|OK|DBServer"))
+            using (FrmDBServerInstall form = new FrmDBServerInstall())
+            {
+                GlobalVars.ApiURL = url;
+                Assert.True(GlobalVars.LoadDBServerUrlFromServer());
+                form.Show();
+                Find<TextBox>(form, "DBDataDirectory").Text = Folder;
+                Find<Button>(form, "CmdInstall").PerformClick();
+                Assert.False(Find<Button>(form, "CmdInstall").Visible);
+            }
+
+            Assert.Equal("ON\tlatin1_german1_ci", Query("select @@event_scheduler, @@collation_server"));
+            Assert.Matches("^Vallanex Datenbank Server Port - 365 Handel\t.*localport=3399\nVallanex Datenbank Server - 365 Handel\t", File.ReadAllText(RulesFile));
+            Assert.Equal(Folder, Registry.GetValue(AppKey, "VallanexDataStore", null));
+        }
+
+        [Fact]
+        public void Remove_stops_and_unregisters_the_server_and_deletes_rules_folder_and_data_store()
+        {
+            using (FrmDBServerRemove form = new FrmDBServerRemove())
+            using (System.Windows.Forms.Timer answerYes = new System.Windows.Forms.Timer() { Interval = 200 })
+            {
+                answerYes.Tick += (sender, e) =>
+                {
+                    foreach (Form open in Application.OpenForms)
+                    {
+                        if (open != form && open.Modal)
+                        {
+                            open.DialogResult = DialogResult.Yes;
+                            break;
+                        }
+                    }
+                };
+                form.Show();
+                answerYes.Start();
+                Find<Button>(form, "CmdRemove").PerformClick();
+                Assert.False(Find<Button>(form, "CmdRemove").Visible);
+            }
+
+            Assert.Throws<SocketException>(() => new TcpClient("127.0.0.1", 3399));
+            Assert.Null(Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Services\InstallCenterTestDB"));
+            Assert.Equal("", File.ReadAllText(RulesFile));
+            Assert.False(Directory.Exists(Folder));
+            Assert.Equal("", Registry.GetValue(AppKey, "VallanexDataStore", null));
+        }
+    }
+}
