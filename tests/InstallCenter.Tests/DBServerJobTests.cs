@@ -49,6 +49,7 @@ namespace Dorledex.Handel.InstallCenter.Tests
             string url;
             using (StartUpdateServer(out url, "DB Server Vallanex 365 Handel|OK|DBServer"))
             using (FrmDBServerInstall form = new FrmDBServerInstall())
+            using (AnswerDialogs(form, DialogResult.OK))
             {
                 GlobalVars.ApiURL = url;
                 Assert.True(GlobalVars.LoadDBServerUrlFromServer());
@@ -67,21 +68,9 @@ namespace Dorledex.Handel.InstallCenter.Tests
         public void Remove_stops_and_unregisters_the_server_and_deletes_rules_folder_and_data_store()
         {
             using (FrmDBServerRemove form = new FrmDBServerRemove())
-            using (System.Windows.Forms.Timer answerYes = new System.Windows.Forms.Timer() { Interval = 200 })
+            using (AnswerDialogs(form, DialogResult.Yes))
             {
-                answerYes.Tick += (sender, e) =>
-                {
-                    foreach (Form open in Application.OpenForms)
-                    {
-                        if (open != form && open.Modal)
-                        {
-                            open.DialogResult = DialogResult.Yes;
-                            break;
-                        }
-                    }
-                };
                 form.Show();
-                answerYes.Start();
                 Find<Button>(form, "CmdRemove").PerformClick();
                 Assert.False(Find<Button>(form, "CmdRemove").Visible);
             }

@@ -87,6 +87,25 @@ namespace Dorledex.Handel.InstallCenter.Tests
             return (T)Form.Controls.Find(Name, true)[0];
         }
 
+        /// <summary>Answers each dialog that opens over the form, so that no message box holds up a test.</summary>
+        public static System.Windows.Forms.Timer AnswerDialogs(Form Form, DialogResult Answer)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer() { Interval = 200 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open != Form && open.Modal)
+                    {
+                        open.DialogResult = Answer;
+                        break;
+                    }
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
         /// <summary>Shows the form and runs its messages until Done, at most two minutes.</summary>
         public static void ShowUntil(Form Form, Func<bool> Done)
         {
