@@ -90,7 +90,7 @@ namespace Dorledex.Handel.InstallCenter
             return false;
         }
 
-        private bool IsAppRunning()
+        private bool RefuseWhileAppRuns()
         {
             if (!GlobalVars.IsAppRunning())
                 return false;
@@ -101,7 +101,7 @@ namespace Dorledex.Handel.InstallCenter
 
         private void OnClick_AppInstall(object sender, EventArgs e)
         {
-            if (IsAppRunning() || !AskServer(GlobalVars.LoadProductDataFromServer))
+            if (RefuseWhileAppRuns() || !AskServer(GlobalVars.LoadProductDataFromServer))
                 return;
 
             using (FrmAppInstall frm = new FrmAppInstall())
@@ -111,7 +111,7 @@ namespace Dorledex.Handel.InstallCenter
 
         private void OnClick_AppRemove(object sender, EventArgs e)
         {
-            if (IsAppRunning())
+            if (RefuseWhileAppRuns())
                 return;
 
             if (MessageBox.Show("Möchten Sie die Anwendung wirklich von diesem Computer entfernen?", Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)

@@ -7,18 +7,12 @@ namespace System.Management
 {
     public class ManagementObjectSearcher
     {
-        readonly string query;
-
         public ManagementObjectSearcher(string scope, string queryString)
         {
-            query = queryString;
         }
 
         public ManagementObject[] Get()
         {
-            if (!query.Contains("Win32_ComputerSystemProduct"))
-                throw new NotSupportedException(query);
-
             var product = new ManagementObject();
             product.Properties["UUID"] = ReadFirst("/sys/class/dmi/id/product_uuid", "/etc/machine-id");
             product.Properties["Name"] = ReadFirst("/sys/class/dmi/id/product_name");

@@ -45,7 +45,7 @@ static char *key_of(char *line, char **value)
 
 int GetPrivateProfileString(const char *section, const char *key, const char *def, char *result, int size, const char *file)
 {
-    const char *found = def ? def : "";
+    const char *found = def;
     char *line = NULL, *copy = NULL, *name, *value;
     size_t capacity = 0;
     int in_section = 0, length;
@@ -61,13 +61,9 @@ int GetPrivateProfileString(const char *section, const char *key, const char *de
             break;
         }
     }
-    if (size <= 0)
-        length = 0;
-    else {
-        length = (int)strlen(found) < size - 1 ? (int)strlen(found) : size - 1;
-        memcpy(result, found, length);
-        result[length] = '\0';
-    }
+    length = (int)strlen(found) < size - 1 ? (int)strlen(found) : size - 1;
+    memcpy(result, found, length);
+    result[length] = '\0';
     free(copy);
     free(line);
     if (in != NULL)

@@ -19,9 +19,13 @@ namespace Dorledex.Handel.InstallCenter.Tests
         static readonly string Folder = Path.Combine(NewFolder(), "Vallanex 365 Handel");
         static readonly string RulesFile = Environment.GetEnvironmentVariable("NETSH_RULES_FILE");
 
-        public DBServerJobTests()
+        static DBServerJobTests()
         {
             Environment.SetEnvironmentVariable("PATH", RepoPath("stubs/bin") + ":" + Environment.GetEnvironmentVariable("PATH"));
+        }
+
+        public DBServerJobTests()
+        {
             GlobalVars.DBServiceName = "InstallCenterTestDB";
             GlobalVars.DBServerPort = 3399;
             GlobalVars.DBInstallRootPassword = "Test365";

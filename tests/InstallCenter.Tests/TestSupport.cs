@@ -22,9 +22,9 @@ namespace Dorledex.Handel.InstallCenter.Tests
         public const string AppKey = @"HKEY_USERS\.DEFAULT\Software\Vallanex GmbH\Vallanex 365 Handel";
         public const string ComputerKey = @"HKEY_USERS\.DEFAULT\Software\ComputerSystem";
 
-        public static string RepoPath(string Path)
+        public static string RepoPath(string RelativePath)
         {
-            return System.IO.Path.GetFullPath(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../..", Path));
+            return Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../..", RelativePath));
         }
 
         public static string NewFolder()
