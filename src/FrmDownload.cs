@@ -16,6 +16,8 @@ namespace Dorledex.Handel.InstallCenter
         public string FileName { get; set; } = string.Empty;
         public string FolderName { get; set; } = string.Empty;
 
+        private Exception downloadError;
+
         public FrmDownload()
         {
             InitializeComponent();
@@ -57,6 +59,7 @@ namespace Dorledex.Handel.InstallCenter
 
         private void DownloadComplete(object sender, AsyncCompletedEventArgs e)
         {
+            downloadError = e.Error;
             MainProgressBar.Visible = false;
             MainProgressBarLabel.Visible = false;
         }
@@ -92,19 +95,20 @@ namespace Dorledex.Handel.InstallCenter
             }
             catch (Exception ex)
             {
-                LblInfoText.Text= "Beim Download des Installationsprogramm ist ein Problem aufgetreten." + Environment.NewLine + Environment.NewLine + ex.Message;
+                downloadError = ex;
             }
 
             FileInfo fileInfo = new FileInfo(FullFileName);
             var FileSize = fileInfo.Exists ? fileInfo.Length : 0;
             
-            if(FileSize == 0)
+            if(FileSize == 0 || downloadError != null)
             {
                 CmdClose.Visible = true;
                 CmdOK.Visible = false;
 
                 LblInfoText.Text
                 = "Beim Download des Installationsprogramm ist ein Problem aufgetreten."
+                + (downloadError == null ? "" : Environment.NewLine + Environment.NewLine + downloadError.Message)
                 ;
 
             }

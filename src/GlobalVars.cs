@@ -136,7 +136,7 @@ namespace Dorledex.Handel.InstallCenter
         {
             string PartnerID = "";
 
-            if (Microsoft.Win32.Registry.GetValue(REG_PathApp, "VallanexPartnerID", "") == null)
+            if (Microsoft.Win32.Registry.GetValue(REG_PathApp, "VallanexPartnerID", null) == null)
             {
                 PartnerID = "0";
             }
@@ -152,7 +152,7 @@ namespace Dorledex.Handel.InstallCenter
         {
             string PartnerName = "";
 
-            if (Microsoft.Win32.Registry.GetValue(REG_PathApp, "VallanexPartnerName", "") == null)
+            if (Microsoft.Win32.Registry.GetValue(REG_PathApp, "VallanexPartnerName", null) == null)
             {
                 PartnerName = "Unbekannt";
             }

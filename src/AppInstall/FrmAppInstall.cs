@@ -10,6 +10,7 @@ namespace Dorledex.Handel.InstallCenter.AppInstall
 {
     public partial class FrmAppInstall : Form
     {
+        private Exception downloadError;
 
         public FrmAppInstall()
         {
@@ -45,6 +46,7 @@ namespace Dorledex.Handel.InstallCenter.AppInstall
 
         private void DownloadComplete(object sender, AsyncCompletedEventArgs e)
         {
+            downloadError = e.Error;
             MainProgressBar.Visible = false;
             MainProgressBarLabel.Visible = false;
         }
@@ -68,7 +70,21 @@ namespace Dorledex.Handel.InstallCenter.AppInstall
                 Application.DoEvents();
             }
 
-            GlobalVars.ExtractZipFileToDirectory(ZipFile.OpenRead(path), GlobalVars.InstallDirectoryApp, true);
+            if (downloadError != null)
+            {
+                File.Delete(path);
+                LblInfoText.Text = "Beim Download des Installationsprogramm ist ein Problem aufgetreten."
+                                    + Environment.NewLine
+                                    + Environment.NewLine
+                                    + downloadError.Message;
+                CmdClose.Visible = true;
+                ControlBox = true;
+                return;
+            }
+
+            using (ZipArchive archive = ZipFile.OpenRead(path))
+                GlobalVars.ExtractZipFileToDirectory(archive, GlobalVars.InstallDirectoryApp, true);
+            File.Delete(path);
 
             // Desktop Symbol nur beim ersten Mal anlegen
             if (GlobalVars.InstalledProductVersion == 0)

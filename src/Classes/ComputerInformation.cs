@@ -72,10 +72,10 @@ namespace Dorledex.Handel.InstallCenter.Classes
             // the fallbacks below apply.
             foreach (ManagementObject oManagementObject in oMOS.Get())
             {
-                // Indexing a null WMI property throws here, and SetComputerInfo does not catch it.
-                CSUUID = oManagementObject["UUID"].ToString().ToUpper();
-                CSProduct = oManagementObject["Name"].ToString();
-                CSVendor = oManagementObject["Vendor"].ToString();
+                // A null WMI property reads as empty, so the fallbacks below apply.
+                CSUUID = Convert.ToString(oManagementObject["UUID"]).ToUpper();
+                CSProduct = Convert.ToString(oManagementObject["Name"]);
+                CSVendor = Convert.ToString(oManagementObject["Vendor"]);
             }
 
             // Blank, all-F or zero-tailed UUIDs are treated as unusable, so the fixed GUID is

@@ -28,16 +28,17 @@ namespace Dorledex.Handel.InstallCenter.Classes
             // Chooses the 64-bit view on 64-bit Windows so a 32-bit process reads the native key.
             var localKey = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, Environment.Is64BitOperatingSystem ? RegistryView.Registry64 : RegistryView.Registry32);
 
-            var value = localKey.OpenSubKey(@"SOFTWARE\Microsoft\Windows NT\CurrentVersion")?.GetValue("DigitalProductId");
+            var subKey = localKey.OpenSubKey(@"SOFTWARE\Microsoft\Windows NT\CurrentVersion");
+            var value = subKey?.GetValue("DigitalProductId");
+            subKey?.Close();
+            localKey.Close();
 
             if (value == null)
             {
                 return Guid.NewGuid().ToString();
             }
 
-            // localKey is only closed on this path, not when returning early above.
             byte[] digitalProductId = (byte[])value;
-            localKey.Close();
 
             // Version 6.2 and higher selects the newer decoding.
             bool isWin8OrUp = (Environment.OSVersion.Version.Major == 6 && Environment.OSVersion.Version.Minor >= 2) || (Environment.OSVersion.Version.Major > 6);

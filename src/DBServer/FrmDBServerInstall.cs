@@ -119,7 +119,8 @@ namespace Dorledex.Handel.InstallCenter.DBServer
 
             try
             {
-                GlobalVars.ExtractZipFileToDirectory(ZipFile.OpenRead(dbArchivName), GlobalVars.DBServerDirectory, true);
+                using (ZipArchive archive = ZipFile.OpenRead(dbArchivName))
+                    GlobalVars.ExtractZipFileToDirectory(archive, GlobalVars.DBServerDirectory, true);
                 this.StatusDownloadArchiv.Image = Properties.Resources.Apply;
                 return true;
             }
@@ -127,6 +128,10 @@ namespace Dorledex.Handel.InstallCenter.DBServer
             {
                 this.StatusDownloadArchiv.Image = Properties.Resources.Cancel;
                 return false;
+            }
+            finally
+            {
+                File.Delete(dbArchivName);
             }
         }
         private void DownloadProgress(object sender, System.Net.DownloadProgressChangedEventArgs e)
@@ -154,6 +159,12 @@ namespace Dorledex.Handel.InstallCenter.DBServer
             {
                 process.Start();
                 process.WaitForExit();
+
+                if (process.ExitCode != 0)
+                {
+                    this.StatusInstallServerDienst.Image = Properties.Resources.Cancel;
+                    return false;
+                }
 
                 this.ModifiedServerIniFile();
                 this.StatusInstallServerDienst.Image = Properties.Resources.Apply;
@@ -186,8 +197,14 @@ namespace Dorledex.Handel.InstallCenter.DBServer
             {
                 if (service.ServiceName == GlobalVars.DBServiceName)
                 {
-                    service.Start();
-                    service.WaitForStatus(ServiceControllerStatus.Running);
+                    try
+                    {
+                        service.Start();
+                        service.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(30));
+                    }
+                    catch
+                    {
+                    }
 
                     if (service.Status == ServiceControllerStatus.Running)
                     {

@@ -87,16 +87,19 @@ namespace Dorledex.Handel.InstallCenter.DBServer {
 
 
         /// <summary>
-        /// Returns false when no service has that name. WaitForStatus has no timeout here, so this
-        /// blocks until the service reports Stopped.
+        /// Returns false when no service has that name or it has not stopped within 30 seconds. A
+        /// service that is already stopped counts as stopped.
         /// </summary>
         private bool StopDBServer() {
             ServiceController[] AllServices = ServiceController.GetServices();
             bool ServiceSTOPP = false;
             foreach (ServiceController oneService in AllServices) {
                 if (oneService.ServiceName == GlobalVars.DBServiceName) {
-                    oneService.Stop();
-                    oneService.WaitForStatus(ServiceControllerStatus.Stopped);
+                    try {
+                        oneService.Stop();
+                        oneService.WaitForStatus(ServiceControllerStatus.Stopped, TimeSpan.FromSeconds(30));
+                    } catch {
+                    }
                     if (oneService.Status != ServiceControllerStatus.Stopped) {
                         break;
                     }

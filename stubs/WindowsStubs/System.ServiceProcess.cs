@@ -3,6 +3,8 @@
 // CurrentControlSet\Services\<name> with its ImagePath, here in Mono's registry; Mono folds key
 // names to lower case, so the name as written is read from DisplayName. Start runs the ImagePath
 // command and notes its process id beside it, Stop ends that process, Status follows the process.
+// As on Windows, starting a running service or stopping a stopped one throws
+// InvalidOperationException, and WaitForStatus with a timeout throws TimeoutException on expiry.
 using System.Diagnostics;
 using System.Threading;
 using Microsoft.Win32;
@@ -65,6 +67,9 @@ namespace System.ServiceProcess
 
         public void Start()
         {
+            if (Status == ServiceControllerStatus.Running)
+                throw new InvalidOperationException("Der Dienst " + ServiceName + " wird bereits ausgeführt.");
+
             using (RegistryKey service = Registry.LocalMachine.OpenSubKey(keyName, true))
             {
                 string imagePath = ((string)service.GetValue("ImagePath")).Trim();
@@ -80,17 +85,22 @@ namespace System.ServiceProcess
 
         public void Stop()
         {
-            if (Status == ServiceControllerStatus.Running)
-            {
-                using (RegistryKey service = Registry.LocalMachine.OpenSubKey(keyName))
-                    Process.Start("kill", service.GetValue("ProcessId").ToString()).WaitForExit();
-            }
+            if (Status != ServiceControllerStatus.Running)
+                throw new InvalidOperationException("Der Dienst " + ServiceName + " wurde nicht gestartet.");
+
+            using (RegistryKey service = Registry.LocalMachine.OpenSubKey(keyName))
+                Process.Start("kill", service.GetValue("ProcessId").ToString()).WaitForExit();
         }
 
-        public void WaitForStatus(ServiceControllerStatus desiredStatus)
+        public void WaitForStatus(ServiceControllerStatus desiredStatus, TimeSpan timeout)
         {
+            DateTime end = DateTime.Now + timeout;
             while (Status != desiredStatus)
+            {
+                if (DateTime.Now > end)
+                    throw new TimeoutException("Der Dienst " + ServiceName + " hat den Status " + desiredStatus + " nicht erreicht.");
                 Thread.Sleep(250);
+            }
         }
     }
 }

@@ -2,6 +2,8 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Windows.Forms;
 using Dorledex.Handel.InstallCenter.AppInstall;
 using Microsoft.Win32;
@@ -21,6 +23,22 @@ namespace Dorledex.Handel.InstallCenter.Tests
             return server;
         }
 
+        /// <summary>A server that sends the start of a larger package, then drops the connection; returns the package URL.</summary>
+        static string StartDropping()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            listener.BeginAcceptSocket(result =>
+            {
+                Socket client = listener.EndAcceptSocket(result);
+                client.Receive(new byte[65536]);
+                client.Send(Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 100000\r\n\r\nPK" + new string('x', 2000)));
+                client.LingerState = new LingerOption(true, 0);
+                client.Close();
+            }, null);
+            return "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/packages/Vallanex365Handel.zip";
+        }
+
         [Fact]
         public void Install_extracts_the_package_creates_the_shortcut_and_stores_the_version()
         {
@@ -38,6 +56,20 @@ namespace Dorledex.Handel.InstallCenter.Tests
             Assert.Equal("3", Registry.GetValue(AppKey, "InstalledVersion", null));
             Assert.Contains("TargetPath=" + Path.Combine(GlobalVars.InstallDirectoryApp, "Vallanex365Handel.exe"), File.ReadAllText(shortcut));
             File.Delete(shortcut);
+        }
+
+        [Fact]
+        public void A_failed_package_download_installs_nothing()
+        {
+            GlobalVars.InstallDirectoryApp = Path.Combine(NewFolder(), "App");
+
+            using (StartServer("Fehlt"))
+            using (FrmAppInstall form = new FrmAppInstall())
+            {
+                ShowUntil(form, () => Find<Button>(form, "CmdClose").Visible);
+                Assert.StartsWith("Beim Download des Installationsprogramm ist ein Problem aufgetreten.", Find<Label>(form, "LblInfoText").Text);
+            }
+            Assert.False(Directory.Exists(GlobalVars.InstallDirectoryApp));
         }
 
         static FrmDownload Download(string Package)
@@ -72,6 +104,16 @@ namespace Dorledex.Handel.InstallCenter.Tests
             {
                 Assert.False(Find<Button>(form, "CmdOK").Visible);
                 Assert.StartsWith("Beim Download des Installationsprogramm ist ein Problem aufgetreten.", Find<Label>(form, "LblInfoText").Text);
+            }
+        }
+
+        [Fact]
+        public void A_download_dropped_partway_is_not_offered_to_start()
+        {
+            using (FrmDownload form = new FrmDownload() { Uri = new Uri(StartDropping()), FullFileName = Path.Combine(NewFolder(), "Vallanex365Handel.zip") })
+            {
+                ShowUntil(form, () => Find<Button>(form, "CmdClose").Visible);
+                Assert.False(Find<Button>(form, "CmdOK").Visible);
             }
         }
 

@@ -17,6 +17,7 @@ namespace Dorledex.Handel.InstallCenter.Tests
     public class DBServerJobTests
     {
         static readonly string Folder = Path.Combine(NewFolder(), "Vallanex 365 Handel");
+        const string Services = @"SYSTEM\CurrentControlSet\Services\";
         static readonly string RulesFile = Environment.GetEnvironmentVariable("NETSH_RULES_FILE");
 
         static DBServerJobTests()
@@ -47,8 +48,8 @@ namespace Dorledex.Handel.InstallCenter.Tests
             return null;
         }
 
-        [Fact]
-        public void Install_sets_up_starts_and_opens_the_server_and_stores_the_data_store()
+        /// <summary>Installs through the form into Folder; true when the form still offers to install.</summary>
+        static bool Install()
         {
             string url;
             using (StartUpdateServer(out url, "DB Server Vallanex 365 Handel|OK|DBServer"))
@@ -60,12 +61,45 @@ namespace Dorledex.Handel.InstallCenter.Tests
                 form.Show();
                 Find<TextBox>(form, "DBDataDirectory").Text = Folder;
                 Find<Button>(form, "CmdInstall").PerformClick();
-                Assert.False(Find<Button>(form, "CmdInstall").Visible);
+                return Find<Button>(form, "CmdInstall").Visible;
             }
+        }
+
+        [Fact]
+        public void Install_sets_up_starts_and_opens_the_server_and_stores_the_data_store()
+        {
+            Assert.False(Install());
 
             Assert.Equal("ON\tlatin1_german1_ci", Query("select @@event_scheduler, @@collation_server"));
             Assert.Matches("^Vallanex Datenbank Server Port - 365 Handel\t.*localport=3399\nVallanex Datenbank Server - 365 Handel\t", File.ReadAllText(RulesFile));
             Assert.Equal(Folder, Registry.GetValue(AppKey, "VallanexDataStore", null));
+        }
+
+        [Fact]
+        public void Install_stops_when_the_service_name_is_taken()
+        {
+            Assert.True(Install());
+        }
+
+        [Fact]
+        public void A_stopped_server_is_removed_all_the_same()
+        {
+            GlobalVars.DBServiceName = "InstallCenterStoppedDB";
+            GlobalVars.DBServerDirectory = NewFolder();
+            Directory.CreateDirectory(Path.Combine(GlobalVars.DBServerDirectory, "bin"));
+            File.Copy(RepoPath("stubs/UpdateServer/packages/DBServer/bin/mysqld.exe"), Path.Combine(GlobalVars.DBServerDirectory, "bin", "mysqld.exe"));
+            using (RegistryKey service = Registry.LocalMachine.CreateSubKey(Services + "InstallCenterStoppedDB"))
+                service.SetValue("DisplayName", "InstallCenterStoppedDB");
+
+            using (FrmDBServerRemove form = new FrmDBServerRemove())
+            using (AnswerDialogs(form, DialogResult.Yes))
+            {
+                form.Show();
+                Find<Button>(form, "CmdRemove").PerformClick();
+                Assert.False(Find<Button>(form, "CmdRemove").Visible);
+            }
+            // Mono's registry keeps the key this process made open, so the folder of keys is asked.
+            Assert.DoesNotContain("InstallCenterStoppedDB", Registry.LocalMachine.OpenSubKey(Services).GetSubKeyNames(), StringComparer.OrdinalIgnoreCase);
         }
 
         [Fact]
