@@ -75,6 +75,18 @@ namespace Dorledex.Handel.InstallCenter.Tests
             Assert.Equal(Folder, Registry.GetValue(AppKey, "VallanexDataStore", null));
         }
 
+        /// <summary>Removes through the form, answering Yes; true when the form still offers to remove.</summary>
+        static bool Remove()
+        {
+            using (FrmDBServerRemove form = new FrmDBServerRemove())
+            using (AnswerDialogs(form, DialogResult.Yes))
+            {
+                form.Show();
+                Find<Button>(form, "CmdRemove").PerformClick();
+                return Find<Button>(form, "CmdRemove").Visible;
+            }
+        }
+
         [Fact]
         public void Install_stops_when_the_service_name_is_taken()
         {
@@ -91,13 +103,7 @@ namespace Dorledex.Handel.InstallCenter.Tests
             using (RegistryKey service = Registry.LocalMachine.CreateSubKey(Services + "InstallCenterStoppedDB"))
                 service.SetValue("DisplayName", "InstallCenterStoppedDB");
 
-            using (FrmDBServerRemove form = new FrmDBServerRemove())
-            using (AnswerDialogs(form, DialogResult.Yes))
-            {
-                form.Show();
-                Find<Button>(form, "CmdRemove").PerformClick();
-                Assert.False(Find<Button>(form, "CmdRemove").Visible);
-            }
+            Assert.False(Remove());
             // Mono's registry keeps the key this process made open, so the folder of keys is asked.
             Assert.DoesNotContain("InstallCenterStoppedDB", Registry.LocalMachine.OpenSubKey(Services).GetSubKeyNames(), StringComparer.OrdinalIgnoreCase);
         }
@@ -105,16 +111,10 @@ namespace Dorledex.Handel.InstallCenter.Tests
         [Fact]
         public void Remove_stops_and_unregisters_the_server_and_deletes_rules_folder_and_data_store()
         {
-            using (FrmDBServerRemove form = new FrmDBServerRemove())
-            using (AnswerDialogs(form, DialogResult.Yes))
-            {
-                form.Show();
-                Find<Button>(form, "CmdRemove").PerformClick();
-                Assert.False(Find<Button>(form, "CmdRemove").Visible);
-            }
+            Assert.False(Remove());
 
             Assert.Throws<SocketException>(() => new TcpClient("127.0.0.1", 3399));
-            Assert.Null(Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Services\InstallCenterTestDB"));
+            Assert.Null(Registry.LocalMachine.OpenSubKey(Services + "InstallCenterTestDB"));
             Assert.Equal("", File.ReadAllText(RulesFile));
             Assert.False(Directory.Exists(Folder));
             Assert.Equal("", Registry.GetValue(AppKey, "VallanexDataStore", null));
