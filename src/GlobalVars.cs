@@ -104,7 +104,6 @@ namespace Dorledex.Handel.InstallCenter
         public static void CreateShortcutWithText(Environment.SpecialFolder Folder, string AppName, string DisplayText)
         {
             var DestPath = Environment.GetFolderPath(Folder);
-            var fileName = Path.GetFileNameWithoutExtension(AppName);
             var directoryName = Path.GetDirectoryName(AppName);
             var shortCutLinkFilePath = DestPath + Path.DirectorySeparatorChar + DisplayText + ".lnk";
             var windowsShell = new WshShell();
