@@ -58,7 +58,7 @@ namespace Dorledex.Handel.InstallCenter.Classes
 
         private static string DecodeProductKey(byte[] digitalProductId)
         {
-            var key = new char[]
+            var digits = new char[]
             {
                 'B', 'C', 'D', 'F', 'G', 'H', 'J', 'K', 'M', 'P', 'Q', 'R', 'T', 'V', 'W', 'X', 'Y', '2', '3', '4', '6', '7', '8', '9'
             };
@@ -68,7 +68,7 @@ namespace Dorledex.Handel.InstallCenter.Classes
             ArrayList bytes = new ArrayList();
 
             // Copies 16 bytes (52 to 67) though only the first 15 are used as the base-256 number.
-            for (int i = 52; i <= 66 + 1; i++)
+            for (int i = 52; i <= 67; i++)
             {
                 bytes.Add(digitalProductId[i]);
             }
@@ -83,21 +83,19 @@ namespace Dorledex.Handel.InstallCenter.Classes
                     continue;
                 }
 
-                int num = 0;
+                int remainder = 0;
                 // Long division of the 15-byte number by 24; the final remainder picks the
                 // character for this slot.
                 for (int j = DECODE_MAX_SEARCH - 1; j >= 0; j--)
                 {
-                    int num2 = num << 8 | (byte)bytes[j];
-                    bytes[j] = (byte)(num2 / 24);
-                    num = num2 % 24;
-                    decodeProductKey[i] = key[num];
+                    int dividend = remainder << 8 | (byte)bytes[j];
+                    bytes[j] = (byte)(dividend / 24);
+                    remainder = dividend % 24;
+                    decodeProductKey[i] = digits[remainder];
                 }
             }
 
-            string value = new string(decodeProductKey);
-
-            return value;
+            return new string(decodeProductKey);
         }
 
         private static string DecodeProductKeyWin8AndUp(byte[] digitalProductId)
@@ -160,12 +158,12 @@ namespace Dorledex.Handel.InstallCenter.Classes
                     sb.Append(hashBytes[i].ToString("X2"));
                 }
 
-                string Insert = "";
+                string result = "";
 
                 foreach (string str in StringToArray(sb.ToString(), 8))
-                    Insert = Insert + str + "-";
+                    result = result + str + "-";
 
-                return Insert.TrimEnd('-');
+                return result.TrimEnd('-');
             }
         }
 
@@ -174,22 +172,22 @@ namespace Dorledex.Handel.InstallCenter.Classes
         /// </summary>
         static string[] StringToArray(string Value, int MaxLength)
         {
-            List<string> lstNumbers = new List<string>();
-            string[] Numbers = new string[0];
+            List<string> lstChunks = new List<string>();
+            string[] Chunks = new string[0];
 
             for (int i = 0; i < Value.Length; i += MaxLength)
             {
-                lstNumbers.Add(Value.Substring(i, Math.Min(MaxLength, Value.Length - i)));
+                lstChunks.Add(Value.Substring(i, Math.Min(MaxLength, Value.Length - i)));
             }
 
-            if (lstNumbers.Count > 0)
+            if (lstChunks.Count > 0)
             {
-                Numbers = new string[lstNumbers.Count];
-                for (int i = 0; i < Numbers.Length; i++)
-                    Numbers[i] = lstNumbers[i];
+                Chunks = new string[lstChunks.Count];
+                for (int i = 0; i < Chunks.Length; i++)
+                    Chunks[i] = lstChunks[i];
             }
 
-            return Numbers;
+            return Chunks;
         }
     }
 }
