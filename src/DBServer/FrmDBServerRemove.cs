@@ -92,7 +92,7 @@ namespace Dorledex.Handel.InstallCenter.DBServer {
         /// </summary>
         private bool StopDBServer() {
             ServiceController[] AllServices = ServiceController.GetServices();
-            bool ServiceSTOPP = false;
+            bool ServiceStopped = false;
             foreach (ServiceController oneService in AllServices) {
                 if (oneService.ServiceName == GlobalVars.DBServiceName) {
                     try {
@@ -103,11 +103,11 @@ namespace Dorledex.Handel.InstallCenter.DBServer {
                     if (oneService.Status != ServiceControllerStatus.Stopped) {
                         break;
                     }
-                    ServiceSTOPP = true;
+                    ServiceStopped = true;
                     break;
                 }
             }
-            return ServiceSTOPP;
+            return ServiceStopped;
         }
 
         /// <summary>
