@@ -38,19 +38,17 @@ namespace Dorledex.Handel.InstallCenter.DBServer
 
             this.DBDrive.SelectedIndex = 0;
         }
-        private void OnChange_DBDriveSelectedIndex(object sender, System.EventArgs e)
+        private void OnChange_DBDriveSelectedIndex(object sender, EventArgs e)
         {
             this.DBDataDirectory.Text = Path.Combine(this.DBDrive.Text, "Vallanex Datastore", "Vallanex 365 Handel");
         }
-        private void OnClick_Close(object sender, System.EventArgs e)
+        private void OnClick_Close(object sender, EventArgs e)
         {
             this.DialogResult = DialogResult.Cancel;
             this.Close();
         }
         private void OnClick_Install(object sender, EventArgs e)
         {
-            bool success = false;
-
             if (! Directory.Exists(this.DBDataDirectory.Text))
             {
                 Directory.CreateDirectory(this.DBDataDirectory.Text);
@@ -72,7 +70,7 @@ namespace Dorledex.Handel.InstallCenter.DBServer
             }
 
             bool mysqlStart = this.StartDBServer();
-            success = this.AddFirewallRule();
+            bool firewallAdded = this.AddFirewallRule();
 
             ComputerInformation computerInformation = new ComputerInformation();
             computerInformation.WriteRegistryDataStore(GlobalVars.DBServerDirectory);
@@ -80,7 +78,7 @@ namespace Dorledex.Handel.InstallCenter.DBServer
             this.EnabledControls(true);
             this.CmdInstall.Visible = false;
 
-            if (! mysqlStart || ! success)
+            if (! mysqlStart || ! firewallAdded)
             {
                 MessageBox.Show("Mindestens eine Aktion ist fehlgeschlagen." + Environment.NewLine + Environment.NewLine + 
                                 "Starten Sie Ihren Computer neu und prüfen Sie ob der Serverdienst <<" + GlobalVars.DBServiceName +  ">> gestartet wurde und die Firewall Einträge vorhanden sind.", 
@@ -100,19 +98,19 @@ namespace Dorledex.Handel.InstallCenter.DBServer
 
             string dbArchivName;
 
-            System.Net.WebClient webClient = new System.Net.WebClient();
+            WebClient webClient = new WebClient();
 
-            System.Uri uri = new System.Uri(GlobalVars.DBServerUrl);
+            Uri uri = new Uri(GlobalVars.DBServerUrl);
             dbArchivName = Path.GetTempFileName();
 
-            webClient.DownloadProgressChanged += new System.Net.DownloadProgressChangedEventHandler(this.DownloadProgress);
-            webClient.DownloadFileCompleted += new System.ComponentModel.AsyncCompletedEventHandler(this.DownloadComplete);
+            webClient.DownloadProgressChanged += new DownloadProgressChangedEventHandler(this.DownloadProgress);
+            webClient.DownloadFileCompleted += new AsyncCompletedEventHandler(this.DownloadComplete);
 
             this.MainProgressBarLabel.Visible = true;
             this.MainProgressBar.Visible = true;
             webClient.DownloadFileAsync(uri, dbArchivName);
 
-            while (this.MainProgressBarLabel.Visible == true)
+            while (this.MainProgressBarLabel.Visible)
             {
                 Application.DoEvents();
             }
@@ -134,7 +132,7 @@ namespace Dorledex.Handel.InstallCenter.DBServer
                 File.Delete(dbArchivName);
             }
         }
-        private void DownloadProgress(object sender, System.Net.DownloadProgressChangedEventArgs e)
+        private void DownloadProgress(object sender, DownloadProgressChangedEventArgs e)
         {
             this.MainProgressBar.Value = e.ProgressPercentage;
         }
@@ -147,10 +145,10 @@ namespace Dorledex.Handel.InstallCenter.DBServer
         {
             this.StatusInstallServerDienst.Image = Properties.Resources.Refresh;
 
-            string serverInstallPattern = Path.Combine(GlobalVars.DBServerDirectory, "bin", "mysql_install_db.exe");
+            string serverInstallFileName = Path.Combine(GlobalVars.DBServerDirectory, "bin", "mysql_install_db.exe");
             Process process = new Process();
 
-            process.StartInfo.FileName = serverInstallPattern; ;
+            process.StartInfo.FileName = serverInstallFileName;
             process.StartInfo.CreateNoWindow = true;
 
             process.StartInfo.Arguments = " --service=" + GlobalVars.DBServiceName +  " --port=" + GlobalVars.DBServerPort.ToString() + " --password=" + GlobalVars.DBInstallRootPassword +
@@ -190,10 +188,10 @@ namespace Dorledex.Handel.InstallCenter.DBServer
         {
             this.StatusStartServerDienst.Image = Properties.Resources.Refresh;
 
-            ServiceController[] serviceController = ServiceController.GetServices();
+            ServiceController[] services = ServiceController.GetServices();
             bool serverRun = false;
 
-            foreach (var service in serviceController)
+            foreach (var service in services)
             {
                 if (service.ServiceName == GlobalVars.DBServiceName)
                 {
