@@ -119,7 +119,7 @@ namespace Dorledex.Handel.InstallCenter
         public static void DeleteShortcut(Environment.SpecialFolder Folder, string DisplayText)
         {
             var DestPath = Environment.GetFolderPath(Folder);
-            var FilesOnDesktop = System.IO.Directory.GetFiles(DestPath, "*" + DisplayText + ".lnk");
+            var FilesOnDesktop = Directory.GetFiles(DestPath, "*" + DisplayText + ".lnk");
             if (FilesOnDesktop.Length == 1)
             {
                 string FileName = Path.Combine(DestPath, FilesOnDesktop[0]);
