@@ -164,7 +164,7 @@ namespace Dorledex.Handel.InstallCenter.DBServer
                     return false;
                 }
 
-                this.ModifiedServerIniFile();
+                this.ModifyServerIniFile();
                 this.StatusInstallServerDienst.Image = Properties.Resources.Apply;
 
                 return true;
@@ -175,7 +175,7 @@ namespace Dorledex.Handel.InstallCenter.DBServer
                 return false;
             }
         }
-        private void ModifiedServerIniFile()
+        private void ModifyServerIniFile()
         {
             string serverIni = Path.Combine(GlobalVars.DBServerDirectory, "data", "my.ini");
             IniAccess iniAccess = new IniAccess(serverIni);
